@@ -31,7 +31,7 @@ public class JobTests {
 	public void JetFliesHaltsAndResumes() {
 		var body = o.AddComponent<Rigidbody>();
 		o.AddComponent<JetMover>().spead = 4;
-		foreach (var (message, z, speed) in new[] { ("OnEnable", 0, 0), ("Start", 0, 4), ("Update", 0, 4), ("Update", -155, 0), ("OnEnable", -155, 4) }) {
+		foreach (var (message, z, speed) in new[] { ("OnEnable", 0, 0), ("Start", 0, 4), ("Update", -154, 4), ("Update", -155, 0), ("OnEnable", -155, 4) }) {
 			o.position.z = z;
 			o.SendMessage(message);
 			Assert.Equal(speed, body.velocity.z);
