@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ScrollUV : MonoBehaviour {
 	
-	void Update () {;
+	void Update () {
 		MeshRenderer mr = GetComponent<MeshRenderer>();
 		Material mat = mr.material;
 		Vector2 offset = mat.mainTextureOffset;
